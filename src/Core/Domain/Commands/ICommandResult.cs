@@ -1,0 +1,7 @@
+namespace Profile.Core.Domain.Commands
+{
+	public interface ICommandResult
+	{
+		bool Success { get; }
+	}
+}
